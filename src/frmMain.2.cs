@@ -532,5 +532,22 @@ namespace FenneRix
                 mbRecording = true;
             }
         }
+
+        /// <summary>
+        /// Writes the session in the layout that lnkOpenSession_LinkClicked reads: a header line,
+        /// the start ticks with the cylinder mode when it is known, an empty line, the recorded
+        /// lines and the end ticks.
+        /// </summary>
+        private void picStopRecording_Click(object sender, EventArgs e)
+        {
+            string sStart = dStartRecording.Ticks.ToString();
+            if (gpbCylinders.Visible)
+                sStart = sStart + "#cylinders:" + (rbt6Cyl.Checked ? "6" : "4");
+            File.WriteAllText(msRecordingPath, "FenneRix session" + Environment.NewLine + sStart + Environment.NewLine + Environment.NewLine
+                + msRecordingString + DateTime.Now.Ticks + Environment.NewLine);
+            msRecordingString = "";
+            mbRecording = false;
+            pnlRecording.Visible = false;
+        }
     }
 }

@@ -332,7 +332,7 @@ namespace FenneRix
             //port
             if (FenneRix.Properties.Settings.Default.COMport != "")
             {
-                string sPort = FenneRix.Properties.Settings.Default["COMPORT"].ToString();
+                string sPort = FenneRix.Properties.Settings.Default["COMport"].ToString();
                 // A saved port that is no longer present is ignored, and the first listed port
                 // stays selected.
                 if (arlPorts.Contains(sPort))
@@ -481,6 +481,9 @@ namespace FenneRix
 
         }
 
+
+        delegate void InvokeDelegate(string sData);
+        delegate void InvokeStopPortDelegate();
 
         private void ReadData()
         {
