@@ -381,7 +381,6 @@ namespace FenneRix
                 DTports.Rows.Add(new object[] { port, port });
                 arlPorts.Add(port);
             }
-            Console.ReadLine();
             // The members are set before DataSource so that binding picks up the "Value" column.
             cboSerialPorts.ValueMember = "Value";
             cboSerialPorts.DisplayMember = "Text";
