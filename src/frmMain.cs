@@ -523,6 +523,10 @@ namespace FenneRix
                 }
                 catch (TimeoutException)
                 {
+                    // After a stop the button already reads "Start", and handing on would open
+                    // the port again.
+                    if (!bReading)
+                        break;
                     // Clearing the flag first means the loop exits after this pass, before the
                     // port is closed.
                     bReading = false;

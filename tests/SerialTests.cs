@@ -26,7 +26,7 @@ namespace FenneRix.Tests
         }
 
         [Fact]
-        public void StartReadsThePortUntilItFallsSilent()
+        public void StartReadsThePortUntilItFallsSilentOrIsStopped()
         {
             string sLines = Path.GetTempFileName();
             File.WriteAllLines(sLines, new[] { "0104,0,1000,10,1013,20.0,4.0,80.0,3.0,9.00,40.0,13.5",
@@ -49,6 +49,14 @@ namespace FenneRix.Tests
                     Assert.Equal("Stop", btnStart.Text);
 
                     PumpUntil(() => btnStart.Text == "Start", 8);
+                    Assert.Equal("Start", btnStart.Text);
+
+                    // Stopped by hand, a read that then times out does not start again.
+                    lblEngSpeed.Text = "";
+                    btnStart.PerformClick();
+                    PumpUntil(() => lblEngSpeed.Text == "3000 rpm", 5);
+                    btnStart.PerformClick();
+                    PumpUntil(() => btnStart.Text == "Stop", 7);
                     Assert.Equal("Start", btnStart.Text);
                 }
             }
