@@ -72,6 +72,16 @@ namespace FenneRix.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Types a file name into an open or save dialog and accepts it.
+        /// </summary>
+        public static void Accept(Form dialog, string sFile)
+        {
+            Control[] controls = dialog.Controls.Cast<Control>().ToArray();
+            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
+            controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        }
+
         public void Dispose()
         {
             Form.Close();
