@@ -77,9 +77,8 @@ namespace FenneRix.Tests
         /// </summary>
         public static void Accept(Form dialog, string sFile)
         {
-            Control[] controls = dialog.Controls.Cast<Control>().ToArray();
-            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
-            controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
+            dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         }
 
         public void Dispose()
