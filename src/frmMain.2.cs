@@ -520,10 +520,9 @@ namespace FenneRix
         private void lnlRecordSession_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             sfd.Title = "Save FenneRix session";
-            sfd.ShowDialog();
-            // Recording only starts when a file name is set. ShowData then appends every incoming
-            // line to msRecordingString.
-            if (sfd.FileName != "")
+            // Recording only starts when a file is picked, not when the dialog is cancelled.
+            // ShowData then appends every incoming line to msRecordingString.
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
                 dStartRecording = DateTime.Now;
                 lblRecordingStarted.Text = dStartRecording.ToShortDateString() + " " + dStartRecording.ToShortTimeString();

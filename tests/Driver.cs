@@ -83,6 +83,8 @@ namespace FenneRix.Tests
 
         public void Dispose()
         {
+            // A recording that a failed test left running would ask at closing, with nobody to answer.
+            typeof(frmMain).GetField("mbRecording", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, false);
             Form.Close();
             Form.Dispose();
             Settings.Reset();

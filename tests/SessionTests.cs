@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGauges.Win.Base;
 using Xunit;
@@ -29,6 +30,10 @@ namespace FenneRix.Tests
                     d.Get<RadioButton>("rbt6Cyl").Checked = true;
                     d.Show(Line(3000));
                     d.Call("picStopRecording_Click", null, EventArgs.Empty);
+                    Assert.False(d.Get<Panel>("pnlRecording").Visible);
+                    // Cancelled, the save dialog starts no recording, though it still holds the file name.
+                    Driver.Answer(dialog => dialog.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
+                    d.Call("lnlRecordSession_LinkClicked", null, null);
                     Assert.False(d.Get<Panel>("pnlRecording").Visible);
                     DateTime dStart = d.Get<DateTime>("dStartRecording");
 
