@@ -486,14 +486,17 @@ namespace FenneRix
 
         private void ReadData()
         {
-           
+            // This read's own port: a Stop and a quick Start put a new one in mySerialPort while
+            // this thread may still be waiting on a line.
+            System.IO.Ports.SerialPort port = mySerialPort;
+
             // If no line arrives within 5000 ms, ReadLine throws TimeoutException, which ends the
-            // loop below and resets the Start button.
-            mySerialPort.ReadTimeout = 5000;
+            // loop below and resets the Start button, as does any other read failure.
+            port.ReadTimeout = 5000;
 
             try
             {
-                mySerialPort.Open();
+                port.Open();
             }
             catch (Exception ex)
             {
@@ -510,22 +513,23 @@ namespace FenneRix
 
        
 
-            // The loop only sees bReading go false after the current ReadLine returns or times
-            // out, so a stop can take up to the 5 s timeout to close the port.
-            while (bReading == true)
+            // The loop only sees bReading go false, or its port replaced, after the current
+            // ReadLine returns or times out, so a stop can take up to the 5 s timeout to close the port.
+            while (bReading == true && port == mySerialPort)
             {
                 try
                 {
                     // Each line the port delivers, up to the "\r" terminator, is handed to
                     // ProcessData on the UI thread. BeginInvoke queues it and does not wait, so
                     // this thread goes straight back to reading.
-                    this.BeginInvoke(new InvokeDelegate(ProcessData), mySerialPort.ReadLine());
+                    this.BeginInvoke(new InvokeDelegate(ProcessData), port.ReadLine());
                 }
-                catch (TimeoutException)
+                catch (Exception)
                 {
                     // After a stop the button already reads "Start", and handing on would open
-                    // the port again.
-                    if (!bReading)
+                    // the port again, or stop the read that replaced this one. A form already
+                    // closed throws here too, and ends the loop the same way.
+                    if (!bReading || port != mySerialPort)
                         break;
                     // Clearing the flag first means the loop exits after this pass, before the
                     // port is closed.
@@ -541,8 +545,8 @@ namespace FenneRix
                     
             }
 
-             mySerialPort.Close();
-            mySerialPort.Dispose();
+             port.Close();
+            port.Dispose();
         }
 
         public void ProcessData(string sData)

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGauges.Win.Base;
@@ -58,6 +59,13 @@ namespace FenneRix.Tests
                     btnStart.PerformClick();
                     PumpUntil(() => btnStart.Text == "Stop", 7);
                     Assert.Equal("Start", btnStart.Text);
+
+                    // Closed while lines still arrive, the window leaves a reader that closes its port.
+                    btnStart.PerformClick();
+                    PumpUntil(() => lblEngSpeed.Text == "1000 rpm", 5);
+                    d.Form.Close();
+                    Thread.Sleep(1000);
+                    Assert.False(d.Get<SerialPort>("mySerialPort").IsOpen);
                 }
             }
             finally
