@@ -463,14 +463,15 @@ namespace FenneRix
             }
             else
             {
-                // Answering No returns early, so reading carries on and the recording is kept.
+                // Answering No keeps the recording. While reading, it returns early so reading
+                // carries on; once the reader has ended by itself, the button is still reset.
                 if (mbRecording)
                 {
                     DialogResult dr;
                     dr = MessageBox.Show("Stop recording?", "Stop recording?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == System.Windows.Forms.DialogResult.Yes)
                         picStopRecording_Click(null, null);
-                    else return;
+                    else if (bReading) return;
 
                 }
 
