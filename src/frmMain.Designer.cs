@@ -141,7 +141,7 @@ namespace FenneRix
             this.btnStart.Text = "Start";
             this.btnStart.Location = new Point(176, 8);
             this.btnStart.Size = new Size(75, 28);
-            this.btnStart.Click += new System.EventHandler(this.tnStart_Click);
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
             this.lblSensor.Name = "lblSensor";
             this.lblSensor.ForeColor = Color.Firebrick;
             this.lblSensor.Location = new Point(260, 8);
@@ -269,7 +269,7 @@ namespace FenneRix
             this.picPlay.Size = new Size(32, 32);
             this.picPlay.Image = this.imlRecord.Images[0];
             this.picPlay.Tag = "0";
-            this.picPlay.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.picPlay.Click += new System.EventHandler(this.picPlay_Click);
             this.picStop.Name = "picStop";
             this.picStop.BorderStyle = BorderStyle.FixedSingle;
             this.picStop.Location = new Point(44, 80);

@@ -470,7 +470,7 @@ namespace FenneRix
 
         }
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void picPlay_Click(object sender, EventArgs e)
         {
             // The Tag "0" means paused and "1" means playing.
             if (picPlay.Tag == "0")

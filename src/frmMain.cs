@@ -392,7 +392,7 @@ namespace FenneRix
 
 
         }
-        private void tnStart_Click(object sender, EventArgs e)
+        private void btnStart_Click(object sender, EventArgs e)
         {
             StartSerialPort();
         }

@@ -52,11 +52,11 @@ namespace FenneRix.Tests
                     trbRecord.Value = 1;
                     d.Call("trbRecord_Scroll", null, EventArgs.Empty);
                     Assert.Equal("2000 rpm", lblEngSpeed.Text);
-                    d.Call("pictureBox2_Click", null, EventArgs.Empty);
+                    d.Call("picPlay_Click", null, EventArgs.Empty);
                     Assert.True(d.Get<Timer>("tmrPlayRecord").Enabled);
                     d.Call("tmrPlayRecord_Tick", null, EventArgs.Empty);
                     Assert.Equal("3000 rpm", lblEngSpeed.Text);
-                    d.Call("pictureBox2_Click", null, EventArgs.Empty);
+                    d.Call("picPlay_Click", null, EventArgs.Empty);
                     Assert.False(d.Get<Timer>("tmrPlayRecord").Enabled);
 
                     d.Call("picStop_Click", null, EventArgs.Empty);
