@@ -175,8 +175,7 @@ namespace FenneRix
             string sUnit = "L/h";
             if (mbImperial)
             {
-                double dgph = 0.264172052;
-                dGaugeFF = dLH * Convert.ToDecimal(dgph);
+                dGaugeFF = dLH * 0.264172052m;
                 sUnit = " gallons/h";
             }
 
@@ -186,15 +185,13 @@ namespace FenneRix
         /// <summary>
         /// The input is in bar. In imperial it is shown in inHg, e.g. 1.013 bar gives 29.91 inHg.
         /// </summary>
-        private string GetAtmPressure(decimal dhPa)
+        private string GetAtmPressure(decimal dBar)
         {
-            decimal dGaugeP = dhPa;
+            decimal dGaugeP = dBar;
             string sUnit = "Bar";
             if (mbImperial)
             {
-                dGaugeP = dGaugeP * 1000;
-                double dPsi = 29.5301;
-                dGaugeP = dhPa * Convert.ToDecimal(dPsi);
+                dGaugeP = dBar * 29.5301m;
                 sUnit = " inHg";
             }
             return Math.Round(dGaugeP, 2) + " " + sUnit;
@@ -203,14 +200,12 @@ namespace FenneRix
         /// The numeric twin of GetAtmPressure for the needle. Both must use the same factor so
         /// needle and label agree.
         /// </summary>
-        private float GetAtmPressureValue(decimal dhPa)
+        private float GetAtmPressureValue(decimal dBar)
         {
-            decimal dGaugeP = dhPa;
+            decimal dGaugeP = dBar;
             if (mbImperial)
             {
-                dGaugeP = dGaugeP * 1000;
-                double dPsi = 29.5301;
-                dGaugeP = dhPa * Convert.ToDecimal(dPsi);
+                dGaugeP = dBar * 29.5301m;
             }
             return (float) Math.Round(dGaugeP, 2);
         }        
@@ -218,15 +213,14 @@ namespace FenneRix
         /// <summary>
         /// Bar to psi, e.g. 2 bar gives 29.01 psi. Rounded to two decimals.
         /// </summary>
-        private string GetPressure(decimal dhPa)
+        private string GetPressure(decimal dBar)
         {
-            decimal dGaugeP = dhPa;
+            decimal dGaugeP = dBar;
             string sUnit = "Bar";
             if (mbImperial)
             {
                 //to psi 
-                double dpsi = 14.503773800722;
-                dGaugeP = dhPa * Convert.ToDecimal(dpsi);
+                dGaugeP = dBar * 14.503773800722m;
                 sUnit = " psi";
             }
             return Math.Round(dGaugeP, 2) + " " + sUnit;
@@ -235,14 +229,13 @@ namespace FenneRix
         /// <summary>
         /// The needle value matching GetPressure.
         /// </summary>
-        private float GetPressureValue(decimal dhPa)
+        private float GetPressureValue(decimal dBar)
         {
-            decimal dGaugeP = dhPa;
+            decimal dGaugeP = dBar;
             if (mbImperial)
             {
                 //to psi 
-                double dpsi = 14.503773800722;
-                dGaugeP = dhPa * Convert.ToDecimal(dpsi);
+                dGaugeP = dBar * 14.503773800722m;
             }
             return (float)Math.Round(dGaugeP, 2);
         }
@@ -258,8 +251,7 @@ namespace FenneRix
             {
                 //to Fahrenheit 
                 //*9/5)+32
-                double dCel = 1.80;
-                dGaugeT = dCelcius *Convert.ToDecimal(dCel)+ 32;
+                dGaugeT = dCelcius * 1.8m + 32;
                 sUnit = "°F";
             }
             return Math.Round(dGaugeT,1)+ " "+ sUnit;
@@ -276,8 +268,7 @@ namespace FenneRix
             {
                 //to Fahrenheit 
                 //*9/5)+32
-                double dCel = 1.80;
-                dGaugeT = dCelcius * Convert.ToDecimal(dCel) + 32;
+                dGaugeT = dCelcius * 1.8m + 32;
             }
             return (float)Math.Round(dGaugeT,1);
 
