@@ -45,7 +45,6 @@ namespace FenneRix
                 // For example "5" gives "101". A negative value gives sixteen 1s, and only the
                 // last six survive below.
                 sSensors = Convert.ToString(System.Convert.ToInt16(sSensors), 2);// first convert to int so the binary conversion way handle negative numbers correctly.
-                int[] iSensors = sSensors.PadLeft(8, '0').Select(c => int.Parse(c.ToString())).ToArray<int>();
                 // Padding then taking the last six characters keeps the low six bits, so "101"
                 // becomes "000101". Index 5 is the least significant bit.
                 sSensors = "000000" + sSensors;
@@ -140,8 +139,6 @@ namespace FenneRix
                         // Scales by engine size, so 6 L/h becomes 4 L/h.
                         if (rbt4Cyl.Checked) // using 6cyl flow data but 4 cyl engine
                             dGaugeFF = dGaugeFF / 6 * 4;
-                        if (rbt6Cyl.Checked)
-                            dGaugeFF = dGaugeFF;
                     }
                 }
 
@@ -289,7 +286,6 @@ namespace FenneRix
         /// </summary>
         private void SetLimits()
         {
-            float dlimit;
             if (mbImperial)
             {
                 // to imperial
@@ -297,14 +293,14 @@ namespace FenneRix
                 OilPressureScale.MaxValue = Convert.ToInt32(GetPressureValue(fMaxOilPressure));
                 StatPressureScale.MaxValue = Convert.ToInt32(GetAtmPressureValue(fMaxStaticPressure));
                
-                EcuTempScale1.MinValue = EcuTempScale2.MinValue = dlimit = Convert.ToInt32(GetTemperatureValue(dMinEcuTemp));
-                EcuTempScale1.MaxValue = EcuTempScale2.MaxValue = dlimit = Convert.ToInt32(GetTemperatureValue(dMaxEcuTemp));
+                EcuTempScale1.MinValue = EcuTempScale2.MinValue = Convert.ToInt32(GetTemperatureValue(dMinEcuTemp));
+                EcuTempScale1.MaxValue = EcuTempScale2.MaxValue = Convert.ToInt32(GetTemperatureValue(dMaxEcuTemp));
 
-                OilTempScale1.MinValue = OilTempScale2.MinValue = dlimit = Convert.ToInt32(GetTemperatureValue(dMinOilTemp));
-                OilTempScale1.MaxValue = OilTempScale2.MaxValue = dlimit = Convert.ToInt32(GetTemperatureValue(dMaxOilTemp));
+                OilTempScale1.MinValue = OilTempScale2.MinValue = Convert.ToInt32(GetTemperatureValue(dMinOilTemp));
+                OilTempScale1.MaxValue = OilTempScale2.MaxValue = Convert.ToInt32(GetTemperatureValue(dMaxOilTemp));
 
-                AirTempScale1.MinValue = AirTempScale2.MinValue = dlimit = Convert.ToInt32(GetTemperatureValue(dMinAirTemp));
-                AirTempScale1.MaxValue = AirTempScale2.MaxValue = dlimit = Convert.ToInt32(GetTemperatureValue(dMaxAirTemp));
+                AirTempScale1.MinValue = AirTempScale2.MinValue = Convert.ToInt32(GetTemperatureValue(dMinAirTemp));
+                AirTempScale1.MaxValue = AirTempScale2.MaxValue = Convert.ToInt32(GetTemperatureValue(dMaxAirTemp));
             }
                 else
             {
@@ -312,12 +308,12 @@ namespace FenneRix
                 OilPressureScale.MaxValue =(float)fMaxOilPressure;
                 StatPressureScale.MaxValue = (float)fMaxStaticPressure;
 
-                EcuTempScale1.MinValue = EcuTempScale2.MinValue = dlimit = (float)dMinEcuTemp;
-                EcuTempScale1.MaxValue = EcuTempScale2.MaxValue = dlimit = (float)dMaxEcuTemp;
-                OilTempScale1.MinValue = OilTempScale2.MinValue = dlimit = (float)dMinOilTemp;
-                OilTempScale1.MaxValue = OilTempScale2.MaxValue = dlimit = (float)dMaxOilTemp;
-                AirTempScale1.MinValue = AirTempScale2.MinValue = dlimit = (float)dMinAirTemp;
-                AirTempScale1.MaxValue = AirTempScale2.MaxValue = dlimit = (float)dMaxAirTemp;
+                EcuTempScale1.MinValue = EcuTempScale2.MinValue = (float)dMinEcuTemp;
+                EcuTempScale1.MaxValue = EcuTempScale2.MaxValue = (float)dMaxEcuTemp;
+                OilTempScale1.MinValue = OilTempScale2.MinValue = (float)dMinOilTemp;
+                OilTempScale1.MaxValue = OilTempScale2.MaxValue = (float)dMaxOilTemp;
+                AirTempScale1.MinValue = AirTempScale2.MinValue = (float)dMinAirTemp;
+                AirTempScale1.MaxValue = AirTempScale2.MaxValue = (float)dMaxAirTemp;
             }
             
             EcuTempScale1.Ranges[0].StartValue = GetTemperatureValue(iEcuTempRange1Start);
