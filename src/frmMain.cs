@@ -489,7 +489,7 @@ namespace FenneRix
         {
             // This read's own port: a Stop and a quick Start put a new one in mySerialPort while
             // this thread may still be waiting on a line.
-            System.IO.Ports.SerialPort port = mySerialPort;
+            SerialPort port = mySerialPort;
 
             // If no line arrives within 5000 ms, ReadLine throws TimeoutException, which ends the
             // loop below and resets the Start button, as does any other read failure.
